@@ -17,6 +17,7 @@ public class HumanScript : MultiTouch
 		}else{
 			nameThis=2;
 		}
+		initPlayer();
 	}
 	
 	// Update is called once per frame

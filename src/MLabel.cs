@@ -1,0 +1,5 @@
+using UnityEngine;
+public class MLabel : MonoBehaviour
+{
+	public string text;
+}
