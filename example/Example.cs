@@ -1,4 +1,4 @@
-// Plays the engine's part: lays out the scene, then one customer is tapped and served.
+// Plays the engine's part: lays out the scene and serves one customer.
 using UnityEngine;
 public class Example
 {
@@ -38,7 +38,6 @@ public class Example
 		Time.Run(3);
 		GameObject client=GameObject.Find("elem_client1");
 		client.SendMessage("OnMouseDown");
-		// The player drags the ordered roll onto the customer; the engine's physics sends the trigger.
 		GameObject roll=GameObject.Find("elem_sushi1");
 		roll.GetComponent<CheckTypeSushi>().nameSushi=GameObject.Find("cur_cloud_recipe1").GetComponent<CheckTypeSushi>().nameSushi;
 		client.SendMessage("OnTriggerEnter2D",roll.GetComponent<BoxCollider2D>());

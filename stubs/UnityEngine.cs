@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only what the game's scripts call, so that they build and run here.
+// Stand-in for the Unity engine: only what the game's scripts call.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -19,7 +19,6 @@ namespace UnityEngine
 	public class Object
 	{
 		public string name;
-		// After t seconds removes a component from its object, or an object from the scene.
 		public static void Destroy(Object o,float t=0)
 		{
 			Time.After(t,()=>{
@@ -60,7 +59,6 @@ namespace UnityEngine
 				Call(c,method,value);
 			}
 		}
-		// Calls the method, private ones too, where the component has it.
 		internal static void Call(Component c,string method,object value)
 		{
 			MethodInfo m=c.GetType().GetMethod(method,BindingFlags.Public|BindingFlags.NonPublic|BindingFlags.Instance);
@@ -110,7 +108,7 @@ namespace UnityEngine
 		public static float time;
 		static List<(float at,Action action)> due=new List<(float,Action)>();
 		public static void After(float delay,Action action){due.Add((time+delay,action));}
-		// Plays frames of 1/30 s: each first fires what has fallen due, then sends Update to every object.
+		// Frames of 1/30 s: what has fallen due fires, then every object gets Update.
 		public static void Run(float seconds)
 		{
 			for(int n=(int)(seconds*30);n>0;n--){

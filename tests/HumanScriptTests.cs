@@ -3,7 +3,7 @@ using Xunit;
 public class HumanScriptTests
 {
 	GameObject client;
-	// A fresh game and scene; the customers walk in.
+	// A fresh game; the customers walk in.
 	public HumanScriptTests()
 	{
 		MApplication.instance=new MApplication();
