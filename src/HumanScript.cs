@@ -6,16 +6,16 @@ public class HumanScript : MultiTouch
 	/// <summary>
 	/// 1 for elem_client1, otherwise 2; selects this client's cloud objects.
 	/// </summary>
-	int nameThis=0;
+	int clientIndex=0;
 	Vector3 oldpos=new Vector2(7f,2.35f);
 	Vector3 oldpos2=new Vector2(-7f,2.35f);
 	// Use this for initialization
 	void Start ()
 	{
 		if(this.gameObject.name=="elem_client1"){
-			nameThis=1;
+			clientIndex=1;
 		}else{
-			nameThis=2;
+			clientIndex=2;
 		}
 		initPlayer();
 	}
@@ -66,8 +66,8 @@ public class HumanScript : MultiTouch
 	}
 	public void HideCurRecipe()
 	{
-		GameObject.Find("open_cloud"+nameThis).GetComponent<MSprite>().alpha=0;
-		GameObject.Find("cur_cloud_recipe"+nameThis).GetComponent<MSprite>().alpha=0;
+		GameObject.Find("open_cloud"+clientIndex).GetComponent<MSprite>().alpha=0;
+		GameObject.Find("cur_cloud_recipe"+clientIndex).GetComponent<MSprite>().alpha=0;
 	}
 	void OnTriggerEnter2D(Collider2D other) {
 		Debug.Log("aaaaaa");
