@@ -4,7 +4,7 @@ public class Game : MonoBehaviour
 	// Client 1 or 2 orders a random unlockable recipe, and the rolls can be served again.
 	public void initParam(int index)
 	{
-		int recipe=UnityEngine.Random.Range(0,MApplication.instance.profile.isRecipe.Count-1);
+		int recipe=Random.Range(0,MApplication.instance.profile.isRecipe.Count-1);
 		if(index==1){
 			MApplication.instance.SelectedRecipe1=recipe;
 		}
@@ -16,7 +16,7 @@ public class Game : MonoBehaviour
 	}
 	public void randomTutor()
 	{
-		GameObject.Find("Trecept").GetComponent<MLabel>().text=Localization.getText("state"+UnityEngine.Random.Range(1,3));
+		GameObject.Find("Trecept").GetComponent<MLabel>().text=Localization.getText("state"+Random.Range(1,3));
 	}
 	// Shows the result and its stars; without elem_del no customer is sent away after the level.
 	public void Complete(bool win,int stars)

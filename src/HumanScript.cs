@@ -78,8 +78,7 @@ public class HumanScript : MultiTouch
 				MApplication.instance.Gold=MApplication.instance.Gold+1;
 				hitTestSushi(1);
 				GameObject.Find("money").GetComponent<MSound>().play();
-				List<int> isRecipe=new List<int>();
-				isRecipe=MApplication.instance.profile.isRecipe;
+				List<int> isRecipe=MApplication.instance.profile.isRecipe;
 				// Unlocks the served recipe at SelectedRecipe1+1, so isRecipe needs at least
 				// SelectedRecipe1+2 entries.
 				isRecipe[MApplication.instance.SelectedRecipe1+1]=1;
